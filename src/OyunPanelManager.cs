@@ -87,6 +87,7 @@ public class OyunPanelManager : MonoBehaviour {
 	void Awake () {
         GameObject gameControllerObject = GameObject.FindGameObjectWithTag("GameController");
         gameController =gameControllerObject.GetComponent<RegisterPlayer>() as RegisterPlayer;
+        gameController2 = FindObjectOfType<Soal>();
 	}
 	/// <summary>
 	/// Both server checks go out first; their replies arrive later, after the synchronous setup

@@ -150,6 +150,7 @@ public class RegisterPlayer : MonoBehaviour {
 
     // Use this for initialization
     public void Start(){
+        DontDestroyOnLoad(gameObject);
         YeniReklamAl(null, null);
         reklamSayaç = 0;
 
@@ -687,8 +688,8 @@ public class RegisterPlayer : MonoBehaviour {
                         var firstName = entry.GetNumberValue("led");
                         int ledi = (int)firstName;
                         mesajSayaç = ledi + 1;
-                        başarıMesajKayıt2();
                     }
+                    başarıMesajKayıt2();
                 }
                 else
                 {
@@ -812,6 +813,7 @@ public class RegisterPlayer : MonoBehaviour {
         data.star1s = star1;
         data.star2s = star2;
         data.anlamGösterS = anlamGöster;
+        data.artiüçS = artiüç;
         bf.Serialize(file, data);
         file.Close();
     }
@@ -1041,6 +1043,10 @@ public class RegisterPlayer : MonoBehaviour {
             beşKat = data.beşkatss;
             sekizKat = data.sekizkatss;
             ikiKat = data.ikikatss;
+            beşKatPuan = data.beşKats;
+            sekizKatPuan = data.sekizKats;
+            ikiKatPuan = data.ikiKats;
+            artiüç = data.artiüçS;
             anlamGöster = data.anlamGösterS;
         }
     }

@@ -6,22 +6,20 @@ using GameSparks.Core;
 using GameSparks;
 
 /// <summary>
-/// Fills the rows of a kelscene panel from the "en" leaderboard, either ranks 1 to 10 or, through a
+/// Fills the rows of the OyunPanelManager panel from the "en" leaderboard, either ranks 1 to 10 or, through a
 /// selection event, ranks 11 to 20.
 /// </summary>
 public class popup : MonoBehaviour
 {
     
     public int ranks;
-    kelscene gameController;
+    OyunPanelManager gameController;
     RegisterPlayer gameController2;
 	public GameObject panel;
     void Start()
     {
-        // The object tagged "Enİyi" must carry a kelscene here, not an OyunPanelManager, so this
-        // script belongs to a different scene layout from the other boards.
         GameObject gameControllerObject = GameObject.FindGameObjectWithTag("Enİyi");
-        gameController = gameControllerObject.GetComponent<kelscene>();
+        gameController = gameControllerObject.GetComponent<OyunPanelManager>();
         GameObject gameControllerObject2 = GameObject.FindGameObjectWithTag("GameController");
         gameController2 = gameControllerObject2.GetComponent<RegisterPlayer>();
     }
