@@ -111,6 +111,54 @@ public class Soal : MonoBehaviour
         StartCoroutine("Json");
     }
 
+    /// <summary>
+    /// Ends the round once pindex is 0 by showing the next level's panel; otherwise puts up the next
+    /// question from jsonString with one option per choice, named as Jawaban looks them up.
+    /// </summary>
+    IEnumerator Json()
+    {
+        if (pindex == 0)
+        {
+            levelNo = levelNo + 1;
+            GameObject[] tebrikPaneller = { tebrik1Panel, tebrik2Panel, tebrik3Panel, tebrik4Panel, tebrik5Panel, tebrik6Panel };
+            for (int i = 0; i < tebrikPaneller.Length; i++)
+            {
+                tebrikPaneller[i].SetActive(i == levelNo - 1);
+            }
+            yield break;
+        }
+
+        // Each question gets the full 10 s that YeniOyun sets.
+        zamanıdurdur = false;
+        timeLimit = 10f;
+        zamansayaç = 10;
+        GameObject eskiSoru = GameObject.FindGameObjectWithTag("GirişClone");
+        rassal();
+        // YarısmaBasla puts up the new panel after its delay; the old one goes at the end of that frame.
+        GameObject currentSoru = eskiSoru;
+        while (currentSoru == eskiSoru)
+        {
+            yield return null;
+            currentSoru = GameObject.FindGameObjectWithTag("GirişClone");
+        }
+
+        JToken soal = JArray.Parse(jsonString)[numberSoal];
+        currentSoru.GetComponentInChildren<Text>().text = soal["soru"].ToString();
+        JArray secenekler = (JArray)soal["secenekler"];
+        int salah = 0;
+        for (int i = 0; i < secenekler.Count; i++)
+        {
+            // "0" is the right option; the wrong ones are numbered from 1 in their order.
+            string x = i == (int)soal["dogru"] ? "0" : (++salah).ToString();
+            GameObject jawaban = Instantiate(jawabanPrefab);
+            jawaban.transform.SetParent(currentSoru.transform, false);
+            jawaban.tag = "Jawaban";
+            jawaban.name = x == "0" ? "JawabanBenar" : "JawabanSalah" + x;
+            jawaban.GetComponentInChildren<Text>().text = secenekler[i].ToString();
+            jawaban.GetComponentInChildren<Button>().onClick.AddListener(() => Jawaban(x));
+        }
+    }
+
     public void rassal()
     {
 
