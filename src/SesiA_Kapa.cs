@@ -59,7 +59,8 @@ public class SesiAçKapa : MonoBehaviour
 	public void SaveSes()
 	{
 		Ses data = new Ses();
-		data.sesss = sess;
+		// Start switches the value it loads again, so the value from before this click is stored.
+		data.sesss = !sess;
 
 		// Overwrites the whole file on every click.
 		File.WriteAllText(Application.persistentDataPath + "/kelsaveses.gd", JsonUtility.ToJson(data));
