@@ -32,8 +32,9 @@ public class ikinciŞansAl : MonoBehaviour
 
 
 
-                // The same id as the last claim means this reward's token was already taken.
-                if (günlükÖdül == gameController.sonGünlükÖdül2nci)
+                // The same id as the last claim means this reward's token was already taken. The
+                // claim has its own day id: the menu's daily stars already keep sonGünlükÖdül2nci.
+                if (günlükÖdül == gameController.sonGünlükÖdül5Sn)
                 {
                     uyarıPanel1.SetActive(true);
                 }
@@ -41,7 +42,7 @@ public class ikinciŞansAl : MonoBehaviour
                 {
                     // The id is stored before saving, so the saved state records this reward as
                     // used together with the added token.
-                    gameController.sonGünlükÖdül2nci = günlükÖdül;
+                    gameController.sonGünlükÖdül5Sn = günlükÖdül;
                     gameController.ikinciŞans = gameController.ikinciŞans + 1;
                     gameController.SaveSonÖdül();
                     OKPanel.SetActive(true);
