@@ -88,7 +88,8 @@ public static class Scenes
         Fill(Add<günBaşarıları>());
         Fill(Add<günlükBaşarılar>());
         var update = Add<updateCheck>();
-        update.currentVersion = GameSparks.Core.GS.latestVersion;
+        // The game server stand-in's version unless a test changes it.
+        update.currentVersion = 1;
         Fill(update);
     }
 

@@ -31,6 +31,9 @@ namespace GameSparks.Core
     {
         /// <summary>The latest version of the app that the "update" event answers.</summary>
         public static int latestVersion = 1;
+        /// <summary>The server's clock; the machine's UTC time unless set.</summary>
+        public static DateTime? clock;
+        static DateTime Now => clock ?? DateTime.UtcNow;
         internal static string signedIn;
 
         internal class Player { public string displayName, password; public long gB; }
@@ -56,7 +59,7 @@ namespace GameSparks.Core
         internal static Store Load() => System.IO.File.Exists(File) ? JsonConvert.DeserializeObject<Store>(System.IO.File.ReadAllText(File)) : new Store();
         internal static void Save(Store store) { System.IO.File.WriteAllText(File, JsonConvert.SerializeObject(store)); }
 
-        internal static long Day => (long)Math.Floor((DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalDays);
+        internal static long Day => (long)Math.Floor((Now - new DateTime(1970, 1, 1)).TotalDays);
 
         /// <summary>Runs an event for the signed-in player; false while nobody is signed in.</summary>
         internal static bool LogEvent(string key, Dictionary<string, object> attributes, GSData scriptData)
@@ -66,7 +69,7 @@ namespace GameSparks.Core
             if (boardRules.TryGetValue(key, out var rule))
                 foreach (var code in rule.boards)
                 {
-                    string board = string.Format(code, DateTime.UtcNow.ToString("yyyyMMdd"));
+                    string board = string.Format(code, Now.ToString("yyyyMMdd"));
                     if (!store.boards.TryGetValue(board, out var entries)) store.boards[board] = entries = new List<Entry>();
                     var old = entries.FirstOrDefault(e => e.user == signedIn);
                     if (old != null && rule.highest && Convert.ToDouble(old.data[rule.by]) >= Convert.ToDouble(attributes[rule.by])) continue;
