@@ -193,8 +193,6 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Object =>
             Engine.roots.ToList().SelectMany(r => r.Tree()).Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
-
-        public override string ToString() => name;
     }
 
     public class GameObject : Object
@@ -270,7 +268,6 @@ namespace UnityEngine
         GameObject owner;
         public GameObject gameObject { get => owner; internal set { owner = value; name = value.name; } }
         public Transform transform => gameObject.transform;
-        public string tag => gameObject.tag;
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
         internal virtual void Cloned() { }
@@ -379,7 +376,6 @@ namespace UnityEngine
         public Color(float r, float g, float b, float a = 1) { this.r = r; this.g = g; this.b = b; this.a = a; }
         public static Color green => new Color(0, 1, 0);
         public static Color red => new Color(1, 0, 0);
-        public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
     }
 
     public static class Mathf
@@ -398,7 +394,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime;
-        public static float time => (float)Engine.time;
     }
 
     public static class Debug
@@ -419,10 +414,10 @@ namespace UnityEngine
         public bool Play(string animation) { played = animation; return true; }
     }
 
+    /// <summary>Plays no sound.</summary>
     public class AudioSource : Behaviour
     {
-        public int plays;
-        public void Play() { plays++; }
+        public void Play() { }
     }
 
     public static class AudioListener

@@ -86,7 +86,8 @@ public abstract class GameTest : IDisposable
         return Script<WordScramble>();
     }
 
-    /// <summary>Puts the tiles of the current word in order by picking two tiles at a time.</summary>
+    /// <summary>Puts the tiles of the current word in order by picking two tiles at a time, as slowly as a
+    /// player: each swap is checked 0.2 s later.</summary>
     protected static void Solve(WordScramble game)
     {
         string word = game.words[game.currentWord].word;
@@ -97,9 +98,8 @@ public abstract class GameTest : IDisposable
             if (j == i) continue;
             tiles[i].Select();
             tiles[j].Select();
-            Engine.Frame(Host.FrameLength);
+            Wait(0.3f);
         }
-        Wait(0.3f);
     }
 
     protected static CharObject[] Tiles(WordScramble game) =>

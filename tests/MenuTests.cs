@@ -106,6 +106,9 @@ public class MenuTests : GameTest
         Assert.Equal("LİDER-1", Script<Soal>().başarıText.text);
         Assert.Equal(100, Player.BaşarıPuanı);
         Assert.NotNull(menu.t1.GetComponentInChildren<Kay2>());
+        Wait(27);
+        Assert.Null(menu.t1.GetComponentInChildren<Kay2>());
+        Assert.Equal("Açıl", menu.tsbilText.GetComponent<Animation>().played);
         LogIn();
         Wait(1.2f);
         Assert.Equal(1, Player.günBir);

@@ -17,8 +17,9 @@ public class WordTests : GameTest
         Assert.Equal(word.kategori, game.kategorii.text);
         Assert.Equal("20", game.result.textTime.text);
         Wait(5.5f);
+        game.zamandurdur = true;
         Solve(game);
-        // 15.2 s left counts as 15: (100 + 10 x 15) x 15 / 10.
+        // 15.4 s left counts as 15: (100 + 10 x 15) x 15 / 10.
         Assert.Equal(375, Player.puan);
         Assert.Equal("+375", game.pop.GetComponent<TextMesh>().text);
         Assert.NotNull(GameObject.Find("Pop(Clone)"));
@@ -35,12 +36,15 @@ public class WordTests : GameTest
         Register();
         var game = StartWordGame();
         var tiles = Tiles(game);
+        // A swap that does not solve the word.
+        int b = new[] { 3, 2, 1 }.First(k => new string(tiles.Select((t, i) => tiles[i == 0 ? k : i == k ? 0 : i].character).ToArray()) != game.words[game.currentWord].word);
         tiles[0].Select();
-        tiles[3].Select();
+        tiles[b].Select();
         Wait(2);
-        Assert.Equal(new[] { tiles[3], tiles[1], tiles[2], tiles[0] }, Tiles(game));
-        Assert.Equal(200, Mathf.RoundToInt(tiles[0].rectTransform.anchoredPosition.x));
-        Assert.Equal(-100, Mathf.RoundToInt(tiles[3].rectTransform.anchoredPosition.x));
+        Assert.Equal(tiles.Select((t, i) => tiles[i == 0 ? b : i == b ? 0 : i]), Tiles(game));
+        // Four tiles sit at -1, 0, 1 and 2 times space.
+        Assert.Equal((b - 1) * 100, Mathf.RoundToInt(tiles[0].rectTransform.anchoredPosition.x));
+        Assert.Equal(-100, Mathf.RoundToInt(tiles[b].rectTransform.anchoredPosition.x));
         Assert.Equal(1, Player.hamlesayısı);
     }
 
@@ -58,6 +62,15 @@ public class WordTests : GameTest
         Assert.True(Player.dörtKolay);
         Wait(1);
         Assert.Equal("4x4 (Kolay)", game.başarıText.text);
+        Do("click WordScramble kesik2");
+        Wait(1.5f);
+        Assert.True(Shown(game.time));
+        Assert.Equal("20", game.result.textTime.text);
+        Solve(game);
+        Assert.Equal((11, 1), (game.pindex, game.zorKelimeSayısı));
+        Assert.True(Player.zor1);
+        Wait(1);
+        Assert.Equal("New AnimationGiriş", game.sonBaşarıAnim.GetComponent<UnityEngine.Animation>().played);
     }
 
     [Fact]
