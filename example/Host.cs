@@ -99,7 +99,6 @@ public static class Host
         return found ?? throw new ArgumentException("no active object " + name);
     }
 
-
     public static void Click(string name, string method = null, string arg = null)
     {
         var target = Object(name);
