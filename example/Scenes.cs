@@ -138,11 +138,13 @@ public static class Scenes
         return owner.AddComponent<T>();
     }
 
-    static T Child<T>(Component parent, string name) where T : Component
+    static T Child<T>(Component parent, string name) where T : Component => (T)Child(parent, name, typeof(T));
+
+    static Component Child(Component parent, string name, Type type)
     {
         var child = new GameObject(name);
         child.transform.SetParent(parent.transform, false);
-        return child.AddComponent<T>();
+        return child.AddComponent(type);
     }
 
     /// <summary>Gives each unset field of the script an object named after the field: a hidden panel
@@ -162,11 +164,7 @@ public static class Scenes
             else if (field.FieldType == typeof(Transform))
                 field.SetValue(script, Child<Animation>(script, field.Name).transform);
             else if (typeof(Component).IsAssignableFrom(field.FieldType) && !typeof(MonoBehaviour).IsAssignableFrom(field.FieldType))
-            {
-                var child = new GameObject(field.Name);
-                child.transform.SetParent(script.transform, false);
-                field.SetValue(script, child.AddComponent(field.FieldType));
-            }
+                field.SetValue(script, Child(script, field.Name, field.FieldType));
         }
         return script;
     }
