@@ -65,6 +65,9 @@ namespace GameSparks.Core
         internal static bool LogEvent(string key, Dictionary<string, object> attributes, GSData scriptData)
         {
             if (signedIn == null) return false;
+            if (key == "dene" || key == "dene2") scriptData.values["g"] = Day;
+            if (key == "update") scriptData.values["updt"] = latestVersion;
+            if (!boardRules.ContainsKey(key) && key != "gunBir") return true;
             var store = Load();
             if (boardRules.TryGetValue(key, out var rule))
                 foreach (var code in rule.boards)
@@ -81,9 +84,7 @@ namespace GameSparks.Core
                         return c != 0 ? c : a.order.CompareTo(b.order);
                     });
                 }
-            else if (key == "gunBir") store.players[signedIn].gB = Convert.ToInt64(attributes["gB"]);
-            else if (key == "dene" || key == "dene2") scriptData.values["g"] = Day;
-            else if (key == "update") scriptData.values["updt"] = latestVersion;
+            else store.players[signedIn].gB = Convert.ToInt64(attributes["gB"]);
             Save(store);
             return true;
         }
