@@ -431,6 +431,8 @@ public class RegisterPlayer : MonoBehaviour {
     public void Yenioyun2()
     {
         puan = 0;
+        baglanPanel.SetActive(false);
+        rekKapa();
         SceneManager.LoadScene("Giriş 4");
     }
 
@@ -470,6 +472,7 @@ public class RegisterPlayer : MonoBehaviour {
 
     public void AnaMenu()
     {
+        anaPanel.SetActive(true);
         SceneManager.LoadScene("kel");
     }
 

@@ -26,9 +26,15 @@ public class MenuTests : GameTest
         Assert.Equal("Açıl", Script<playAnimStart>().animObje1.GetComponent<Animation>().played);
         Assert.Equal("anapanel", Player.anaPanel.GetComponent<Animation>().played);
         Register();
+        Assert.False(Shown(Player.baglanPanel));
         Do("click GameController AnaMenu");
         Assert.Equal("kel", Scene);
         Assert.Single(GameObject.FindGameObjectsWithTag("GameController"));
+        Assert.True(Shown(Player.anaPanel) && !Shown(Player.baglanPanel));
+        Do("click GameController GirişButton");
+        Wait(2.5f);
+        Assert.Equal("Giriş 4", Scene);
+        Assert.False(Shown(Player.baglanPanel) || Shown(Player.giriş1) || Shown(Player.giriş2) || Shown(Player.giriş3) || Shown(Player.giriş4));
     }
 
     [Fact]
