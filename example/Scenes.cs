@@ -101,6 +101,7 @@ public static class Scenes
         game.sabitBölümPuanı = 100;
         game.newScoreValue = 10;
         game.zamansayaç1 = 20;
+        game.zamansayaç = 20;
         game.bölümNo = 4;
         game.hamleindex = 10;
         game.space = 100;

@@ -16,6 +16,8 @@ public class WordTests : GameTest
         Assert.NotEqual(word.word, new string(tiles.Select(t => t.character).ToArray()));
         Assert.Equal(word.kategori, game.kategorii.text);
         Assert.Equal("20", game.result.textTime.text);
+        var bar = game.time.GetComponent<UnityEngine.UI.Slider>();
+        Assert.Equal((20, Color.green), (bar.value, bar.image.color));
         Wait(5.5f);
         game.zamandurdur = true;
         Solve(game);
