@@ -123,7 +123,7 @@ public class OyunPanelManager : MonoBehaviour {
             {
 
               // When the player has no entry on the board, the rank is shown as 0.
-              if (response.BaseData.GetGSData("en1").GetInt("rank") != null)
+              if (response.BaseData.GetGSData("en1")?.GetInt("rank") != null)
               {
                   int sıra = (int)response.BaseData.GetGSData("en1").GetInt("rank");
                   text2.text = "" + sıra;
@@ -142,7 +142,7 @@ public class OyunPanelManager : MonoBehaviour {
                     .Send((response1) =>
                     {
 
-                      if (response1.BaseData.GetGSData("day1.day."+dd).GetInt("rank") != null)
+                      if (response1.BaseData.GetGSData("day1.day."+dd)?.GetInt("rank") != null)
                       {
                           int sıra = (int)response1.BaseData.GetGSData("day1.day."+dd).GetInt("rank");
                           text3.text = "" + sıra;
@@ -187,7 +187,7 @@ public class OyunPanelManager : MonoBehaviour {
             .Send((response) =>
             {
 
-              if (response.BaseData.GetGSData("en").GetInt("rank") != null)
+              if (response.BaseData.GetGSData("en")?.GetInt("rank") != null)
               {
                   int sıra = (int)response.BaseData.GetGSData("en").GetInt("rank");
                   text2.text = "" + sıra;
@@ -204,7 +204,7 @@ public class OyunPanelManager : MonoBehaviour {
             .Send((response1) =>
             {
 
-              if (response1.BaseData.GetGSData("day."+"day."+dd).GetInt("rank") != null)
+              if (response1.BaseData.GetGSData("day."+"day."+dd)?.GetInt("rank") != null)
               {
                   int sıra = (int)response1.BaseData.GetGSData("day."+"day."+dd).GetInt("rank");
                   text3.text = "" + sıra;

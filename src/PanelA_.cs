@@ -43,8 +43,13 @@ public class PanelAç : MonoBehaviour
         gameController.bugünButon.SetActive(true);
         gameController.başarıButon.SetActive(true);
         gameController.dünButon.SetActive(true);
-        // The rows are not cleared before this request. If fewer than ten entries come back, rows
-        // that receive no entry keep whatever the previous board wrote there.
+        // Every row is blanked first, so a board with fewer than ten entries leaves no names from
+        // the previous board.
+        foreach (var row in new[] { gameController.Text1, gameController.Text2, gameController.Text3, gameController.Text4, gameController.Text5,
+            gameController.Text6, gameController.Text7, gameController.Text8, gameController.Text9, gameController.Text10,
+            gameController.Text11, gameController.Text12, gameController.Text13, gameController.Text14, gameController.Text15,
+            gameController.Text16, gameController.Text17, gameController.Text18, gameController.Text19, gameController.Text20 })
+            row.text = string.Empty;
         new GameSparks.Api.Requests.LeaderboardDataRequest()
       .SetLeaderboardShortCode("en1")
       .SetEntryCount(10)

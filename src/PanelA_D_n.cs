@@ -14,8 +14,8 @@ public class PanelAçDün : MonoBehaviour {
     private RegisterPlayer gameController2;
     private DateTime dt1;
     /// <summary>
-    /// Both times are taken when the component is created, so "yesterday" does not move after
-    /// midnight.
+    /// Both times are taken when the component is created; Click takes "yesterday" again, so it
+    /// moves after midnight.
     /// </summary>
     private DateTime today = DateTime.UtcNow;
     private DateTime dt = DateTime.UtcNow;
@@ -73,6 +73,7 @@ public class PanelAçDün : MonoBehaviour {
 
       // Truncated to UTC midnight, and the seconds since 1970 are computed; the timestamp is not
       // used by the request below.
+      dd = DateTime.UtcNow.AddDays(-1).ToString("yyyyMMdd");
       today = new System.DateTime(today.Year, today.Month, today.Day);
       int timestamp = (int)today.Subtract(new System.DateTime(1970, 1, 1)).TotalSeconds;
 

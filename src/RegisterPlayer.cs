@@ -172,6 +172,13 @@ public class RegisterPlayer : MonoBehaviour {
         anaPanel.GetComponent<Animation>().Play("anapanel");
     }
 
+    // The singleton outlives this object, so its handlers are taken off again.
+    void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdClosed -= YeniReklamAl2;
+        RewardBasedVideoAd.Instance.OnAdRewarded -= OyuncuyuOdullendir;
+    }
+
 
 
     public void Reklam() {

@@ -3,6 +3,7 @@ using UnityEngine;
 
 public class ReklamSabit : MonoBehaviour
 {
+    BannerView bannerView;
   
     // Start is called before the first frame update
     void Start()
@@ -14,11 +15,15 @@ public class ReklamSabit : MonoBehaviour
     {
         string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
 
-        // The view is held only in a local, so nothing in this class can later hide or destroy the
-        // banner.
-        BannerView bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
+        // The view is kept so that OnDestroy can destroy the banner when the scene goes away.
+        bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
         AdRequest request = new AdRequest.Builder().Build();
         bannerView.LoadAd(request);
+    }
+
+    void OnDestroy()
+    {
+        bannerView?.Destroy();
     }
 
    

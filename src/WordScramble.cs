@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -20,7 +21,7 @@ public class Word
 
     /// <summary>
     /// Returns desiredRandom unchanged when set. Otherwise it keeps reshuffling until the result
-    /// differs from the word.
+    /// differs from the word; a word whose letters are all the same comes back as it is.
     /// </summary>
     public string GetString()
     { // will return either scrambled one or will return the desired random word if not empty which will be typed in editor
@@ -29,7 +30,7 @@ public class Word
             return desiredRandom;
         }
         string newString = word;
-        while (newString == word)
+        while (newString == word && word.Distinct().Count() > 1)
         { // while it not get shuffled we will try to get new random word
             newString = string.Empty; // we want to scramble so yeah
             List<char> tempChars = new List<char>(word.ToCharArray());
@@ -154,9 +155,8 @@ public class WordScramble : MonoBehaviour
         {
             return;
         }
-        // Integer division runs before the float conversion. With 5 chars this gives 2, so offsets
-        // are -2..2 times space. With 4 chars it gives 1, so offsets are -1..2.
-        float initialValue = (charObjects.Count - 1) / 2;
+        // The row is centred: with 5 chars offsets are -2..2 times space, with 4 chars -1.5..1.5.
+        float initialValue = (charObjects.Count - 1) / 2f;
         for (int i = 0; i < charObjects.Count; i++)
         {
             charObjects[i].rectTransform.anchoredPosition = Vector2.Lerp(charObjects[i].rectTransform.anchoredPosition, new Vector2((i - initialValue) * space, 0), lerpSpeed * Time.deltaTime);
@@ -166,12 +166,12 @@ public class WordScramble : MonoBehaviour
     }
 
     /// <summary>
-    /// The int overload's upper bound is exclusive, so the pick range is 0..Length-2.
+    /// The int overload's upper bound is exclusive, so any word in 0..Length-1 can be picked.
     /// </summary>
     public void ShowScramble() 
     {
         // to allow methods to be invoked by randomize val if for some reason we want
-        ShowScramble(Random.Range(0, words.Length - 1));
+        ShowScramble(Random.Range(0, words.Length));
     }
 
     public void ShowScramble(int index)
@@ -242,6 +242,7 @@ public class WordScramble : MonoBehaviour
         // time does.
         if (gameController.ikinciTur && gameController.hamlesayısı >= hamleindex)
         {
+            zamandurdur = true;
             time.SetActive(false);
 
             gameController.reklamSayaç += 1;
@@ -475,6 +476,7 @@ public class WordScramble : MonoBehaviour
     public void ikinciŞansDevam()
     {
         gameController.ikinciŞans = 1;
+        zamandurdur = false;
         sürePanel.SetActive(false);
         ikinciPanel.SetActive(false);  
         eskiKelime = currentWord;

@@ -23,8 +23,8 @@ public class panelAçBugün : MonoBehaviour
         GameObject gameControllerObject2 = GameObject.FindGameObjectWithTag("GameController");
         gameController2 = gameControllerObject2.GetComponent<RegisterPlayer>();
         
-        // dd is computed once, when Start runs, as an eight-digit UTC year-month-day string. A
-        // scene left open past UTC midnight keeps requesting the day it started on.
+        // dd is an eight-digit UTC year-month-day string. Click takes it again, so a scene left open
+        // past UTC midnight asks for the new day.
         dd = dt.ToString("yyyyMMdd");
     }
     public void Click()
@@ -63,6 +63,7 @@ public class panelAçBugün : MonoBehaviour
         gameController.Text19.text = string.Empty;
         gameController.Text20.text = string.Empty;
 
+        dd = DateTime.UtcNow.ToString("yyyyMMdd");
         today = new DateTime(today.Year, today.Month, today.Day);
         int unix = (int)today.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
 

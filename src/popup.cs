@@ -116,6 +116,12 @@ public class popup : MonoBehaviour
                 // The panel is hidden before the request goes out, so it stays hidden even if the
                 // request fails.
                 panel.SetActive(false);
+                // Every row is blanked first, so ranks that do not exist leave no top-ten text.
+                foreach (var row in new[] { gameController.Text1, gameController.Text2, gameController.Text3, gameController.Text4, gameController.Text5,
+                    gameController.Text6, gameController.Text7, gameController.Text8, gameController.Text9, gameController.Text10,
+                    gameController.Text11, gameController.Text12, gameController.Text13, gameController.Text14, gameController.Text15,
+                    gameController.Text16, gameController.Text17, gameController.Text18, gameController.Text19, gameController.Text20 })
+                    row.text = string.Empty;
                 new GameSparks.Api.Requests.LeaderboardDataRequest()
                .SetLeaderboardShortCode("en")
                .SetEntryCount(20)
@@ -131,51 +137,50 @@ public class popup : MonoBehaviour
                            string puan = entry.JSONData["p"].ToString();
                            Debug.Log("Rank:" + rank + " Name:" + name + puan);
                            // Ranks 11 to 20 reuse the same ten row pairs as ranks 1 to 10, so rank
-                           // 11 goes into Text1 and Text11. The rows are not cleared, so rows for
-                           // ranks that do not exist keep the top-ten text.
+                           // 11 goes into Text1 and Text11.
                            if (rank == 11)
                            {
-                               gameController.Text1.text = rank + ".    " + name;
+                               gameController.Text1.text = rank + ".  " + name;
                                gameController.Text11.text = puan;
                            }
                            if (rank == 12)
                            {
-                               gameController.Text2.text = rank + ".    " + name;
+                               gameController.Text2.text = rank + ".  " + name;
                                gameController.Text12.text = puan;
                            }
                            if (rank == 13)
                            {
-                               gameController.Text3.text = rank + ".    " + name;
+                               gameController.Text3.text = rank + ".  " + name;
                                gameController.Text13.text = puan;
                            }
                            if (rank == 14)
                            {
-                               gameController.Text4.text = rank + ".    " + name;
+                               gameController.Text4.text = rank + ".  " + name;
                                gameController.Text14.text = puan;
                            }
                            if (rank == 15)
                            {
-                               gameController.Text5.text = rank + ".    " + name;
+                               gameController.Text5.text = rank + ".  " + name;
                                gameController.Text15.text = puan;
                            }
                            if (rank == 16)
                            {
-                               gameController.Text6.text = rank + ".    " + name;
+                               gameController.Text6.text = rank + ".  " + name;
                                gameController.Text16.text = puan;
                            }
                            if (rank == 17)
                            {
-                               gameController.Text7.text = rank + ".    " + name;
+                               gameController.Text7.text = rank + ".  " + name;
                                gameController.Text17.text = puan;
                            }
                            if (rank == 18)
                            {
-                               gameController.Text8.text = rank + ".    " + name;
+                               gameController.Text8.text = rank + ".  " + name;
                                gameController.Text18.text = puan;
                            }
                            if (rank == 19)
                            {
-                               gameController.Text9.text = rank + ".    " + name;
+                               gameController.Text9.text = rank + ".  " + name;
                                gameController.Text19.text = puan;
                            }
                            if (rank == 20)

@@ -211,12 +211,11 @@ namespace GameSparks.Api.Requests
 
         internal override bool Run(GetLeaderboardEntriesResponse response)
         {
+            // A board where the player has no entry is left out of the reply.
             foreach (var board in boards)
             {
-                var data = new GSData();
                 int index = GS.Board(board).FindIndex(e => e.user == GS.signedIn);
-                if (index >= 0) data.values["rank"] = (long)index + 1;
-                response.BaseData.values[board] = data;
+                if (index >= 0) response.BaseData.values[board] = new GSData(new Dictionary<string, object> { ["rank"] = (long)index + 1 });
             }
             return true;
         }

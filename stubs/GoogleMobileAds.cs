@@ -25,6 +25,7 @@ namespace GoogleMobileAds.Api
         readonly string adUnitId;
         public BannerView(string adUnitId, AdSize adSize, AdPosition position) { this.adUnitId = adUnitId; }
         public void LoadAd(AdRequest request) { Console.WriteLine("Banner shown: " + adUnitId); }
+        public void Destroy() { Console.WriteLine("Banner removed: " + adUnitId); }
     }
 
     public class InterstitialAd

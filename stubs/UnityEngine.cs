@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): not the engine, only the members the game and its host
-// call, doing their work in plain C#. Objects, components and their messages (Awake, Start, Update),
+// call, doing their work in plain C#. Objects, components and their messages (Awake, Start, Update, OnDestroy),
 // Invoke, coroutines, scene loading and the frame loop that the host (example/) drives.
 using System;
 using System.Collections;
@@ -186,7 +186,11 @@ namespace UnityEngine
             var g = (GameObject)o;
             g.transform.SetParent(null, false);
             Engine.roots.Remove(g);
-            foreach (var part in g.Tree().ToList()) { part.destroyed = true; part.components.ForEach(k => k.destroyed = true); }
+            foreach (var part in g.Tree().ToList())
+            {
+                foreach (var b in part.components.OfType<MonoBehaviour>().Where(b => b.awake)) b.Message("OnDestroy");
+                part.destroyed = true; part.components.ForEach(k => k.destroyed = true);
+            }
         }
 
         public static void DontDestroyOnLoad(Object o) { (o as GameObject ?? ((Component)o).gameObject).keep = true; }

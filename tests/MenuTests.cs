@@ -58,6 +58,9 @@ public class MenuTests : GameTest
     public void QuitOpensNoMoreAndTheStoreLinkAndBannerArePrinted()
     {
         Assert.Contains("Banner shown", Output);
+        Do("click GameController AnaMenu", "wait 0.1");
+        Assert.Equal(2, Output.Split("Banner shown").Length - 1);
+        Assert.Equal(1, Output.Split("Banner removed").Length - 1);
         Do("click linkaçStiym OnClick");
         Assert.Contains("OpenURL: https://", Output);
         Do("click OyundanÇık2 Click");
@@ -178,6 +181,8 @@ public class MenuTests : GameTest
         Script<popup>().panel.SetActive(true);
         Do("click popup OnSelectionChange OnYirmi", "wait 0.1");
         Assert.False(Shown(Script<popup>().panel));
+        // Two players have no ranks 11 to 20, so no top-ten name is left.
+        Assert.Equal("", Text("Text1"));
     }
 
     [Fact]

@@ -44,9 +44,9 @@ public class WordTests : GameTest
         tiles[b].Select();
         Wait(2);
         Assert.Equal(tiles.Select((t, i) => tiles[i == 0 ? b : i == b ? 0 : i]), Tiles(game));
-        // Four tiles sit at -1, 0, 1 and 2 times space.
-        Assert.Equal((b - 1) * 100, Mathf.RoundToInt(tiles[0].rectTransform.anchoredPosition.x));
-        Assert.Equal(-100, Mathf.RoundToInt(tiles[b].rectTransform.anchoredPosition.x));
+        // Four tiles sit centred at -1.5, -0.5, 0.5 and 1.5 times space.
+        Assert.Equal((b - 1.5f) * 100, Mathf.RoundToInt(tiles[0].rectTransform.anchoredPosition.x));
+        Assert.Equal(-150, Mathf.RoundToInt(tiles[b].rectTransform.anchoredPosition.x));
         Assert.Equal(1, Player.hamlesayısı);
     }
 
@@ -120,8 +120,22 @@ public class WordTests : GameTest
         Do("wait 0.02");
         Assert.True(Shown(game.sürePanel) && !Shown(game.time));
         Assert.Equal("Hamle: 10/ 10", Text("hamle"));
+        // The word's timer stops too, so running out of time does not fail the word again.
+        Wait(22);
+        Assert.False(Shown(game.ikinciPanel));
+        Do("click VideoGöster OnClick");
+        Wait(4);
+        Assert.Equal("19", game.result.textTime.text);
         Do("click WordScramble LoadScene", "wait 0.1");
         Assert.Equal("Giriş 4", Scene);
+    }
+
+    [Fact]
+    public void AWordNoShuffleCanChangeComesBackAsItIs()
+    {
+        var shuffle = System.Threading.Tasks.Task.Run(() => new Word { word = "O" }.GetString());
+        Assert.True(shuffle.Wait(2000));
+        Assert.Equal("O", shuffle.Result);
     }
 
     [Fact]
