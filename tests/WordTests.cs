@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -131,11 +132,11 @@ public class WordTests : GameTest
     }
 
     [Fact]
-    public void AWordNoShuffleCanChangeComesBackAsItIs()
+    public async Task AWordNoShuffleCanChangeComesBackAsItIs()
     {
-        var shuffle = System.Threading.Tasks.Task.Run(() => new Word { word = "O" }.GetString());
-        Assert.True(shuffle.Wait(2000));
-        Assert.Equal("O", shuffle.Result);
+        var shuffle = Task.Run(() => new Word { word = "O" }.GetString());
+        Assert.Same(shuffle, await Task.WhenAny(shuffle, Task.Delay(2000)));
+        Assert.Equal("O", await shuffle);
     }
 
     [Fact]
