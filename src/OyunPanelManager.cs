@@ -230,6 +230,15 @@ public class OyunPanelManager : MonoBehaviour {
     }
 
     /// <summary>
+    /// Blanks the twenty leaderboard rows, so a board with fewer entries leaves no text from another.
+    /// </summary>
+    public void satırlarıTemizle() {
+        foreach (Text row in new[] { Text1, Text2, Text3, Text4, Text5, Text6, Text7, Text8, Text9, Text10,
+            Text11, Text12, Text13, Text14, Text15, Text16, Text17, Text18, Text19, Text20 })
+            row.text = string.Empty;
+    }
+
+    /// <summary>
     /// The yesterday banner variant: it closes tsbilText, then reopens it with "Açıl" after 23 s.
     /// </summary>
     public void kayanYazı21() {

@@ -45,11 +45,7 @@ public class PanelAç : MonoBehaviour
         gameController.dünButon.SetActive(true);
         // Every row is blanked first, so a board with fewer than ten entries leaves no names from
         // the previous board.
-        foreach (var row in new[] { gameController.Text1, gameController.Text2, gameController.Text3, gameController.Text4, gameController.Text5,
-            gameController.Text6, gameController.Text7, gameController.Text8, gameController.Text9, gameController.Text10,
-            gameController.Text11, gameController.Text12, gameController.Text13, gameController.Text14, gameController.Text15,
-            gameController.Text16, gameController.Text17, gameController.Text18, gameController.Text19, gameController.Text20 })
-            row.text = string.Empty;
+        gameController.satırlarıTemizle();
         new GameSparks.Api.Requests.LeaderboardDataRequest()
       .SetLeaderboardShortCode("en1")
       .SetEntryCount(10)

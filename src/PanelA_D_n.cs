@@ -71,9 +71,9 @@ public class PanelAçDün : MonoBehaviour {
 
 
 
+      dd = DateTime.UtcNow.AddDays(-1).ToString("yyyyMMdd");
       // Truncated to UTC midnight, and the seconds since 1970 are computed; the timestamp is not
       // used by the request below.
-      dd = DateTime.UtcNow.AddDays(-1).ToString("yyyyMMdd");
       today = new System.DateTime(today.Year, today.Month, today.Day);
       int timestamp = (int)today.Subtract(new System.DateTime(1970, 1, 1)).TotalSeconds;
 

@@ -117,11 +117,7 @@ public class popup : MonoBehaviour
                 // request fails.
                 panel.SetActive(false);
                 // Every row is blanked first, so ranks that do not exist leave no top-ten text.
-                foreach (var row in new[] { gameController.Text1, gameController.Text2, gameController.Text3, gameController.Text4, gameController.Text5,
-                    gameController.Text6, gameController.Text7, gameController.Text8, gameController.Text9, gameController.Text10,
-                    gameController.Text11, gameController.Text12, gameController.Text13, gameController.Text14, gameController.Text15,
-                    gameController.Text16, gameController.Text17, gameController.Text18, gameController.Text19, gameController.Text20 })
-                    row.text = string.Empty;
+                gameController.satırlarıTemizle();
                 new GameSparks.Api.Requests.LeaderboardDataRequest()
                .SetLeaderboardShortCode("en")
                .SetEntryCount(20)
