@@ -86,7 +86,7 @@ public class OyunPanelManager : MonoBehaviour {
 	/// </summary>
 	void Awake () {
         GameObject gameControllerObject = GameObject.FindGameObjectWithTag("GameController");
-        gameController =gameControllerObject.GetComponent<RegisterPlayer>() as RegisterPlayer;
+        gameController =gameControllerObject.GetComponent<RegisterPlayer>();
         gameController2 = FindObjectOfType<Soal>();
 	}
 	/// <summary>

@@ -8,7 +8,7 @@ public class OyunaBaşla2 : MonoBehaviour {
 
     void Start () {
         GameObject gameControllerObject = GameObject.FindGameObjectWithTag("GameController");
-        gameController =gameControllerObject.GetComponent<RegisterPlayer>() as RegisterPlayer;
+        gameController =gameControllerObject.GetComponent<RegisterPlayer>();
 
 	}
 

@@ -24,9 +24,9 @@ public class PanelAçDün : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         GameObject gameControllerObject = GameObject.FindGameObjectWithTag("Enİyi");
-        gameController =gameControllerObject.GetComponent<OyunPanelManager>() as OyunPanelManager;
+        gameController =gameControllerObject.GetComponent<OyunPanelManager>();
     GameObject gameControllerObject2 = GameObject.FindGameObjectWithTag("GameController");
-    gameController2 =gameControllerObject2.GetComponent<RegisterPlayer>() as RegisterPlayer;
+    gameController2 =gameControllerObject2.GetComponent<RegisterPlayer>();
     // For example, a start on 20240115 UTC queries "day1.day.20240114".
     dt1 = dt.AddDays(-1);
 		dd = dt1.ToString("yyyyMMdd");

@@ -99,7 +99,7 @@ public class Soal : MonoBehaviour
 
 
         nextSoal = true;
-        TextAsset file = (TextAsset)Resources.Load(jsonName) as TextAsset;
+        TextAsset file = Resources.Load(jsonName) as TextAsset;
         jsonString = file.ToString();
         // Started by name, so renaming the coroutine breaks this call without a compile error.
         StartCoroutine("Json");

@@ -23,7 +23,7 @@ public class ödülManager : MonoBehaviour {
     void Start () {
         GameObject gameControllerObject = GameObject.FindGameObjectWithTag("GameController");
 
-        gameController2 =gameControllerObject.GetComponent<RegisterPlayer>() as RegisterPlayer;
+        gameController2 =gameControllerObject.GetComponent<RegisterPlayer>();
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ public class ödülOnayCheck : MonoBehaviour {
     void Start () {
                 GameObject gameControllerObject = GameObject.FindGameObjectWithTag("GameController");
 
-                gameController =gameControllerObject.GetComponent<RegisterPlayer>() as RegisterPlayer;
+                gameController =gameControllerObject.GetComponent<RegisterPlayer>();
 	}
 
 	void Update () {

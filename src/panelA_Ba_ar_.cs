@@ -16,9 +16,9 @@ public class panelAçBaşarı : MonoBehaviour {
 
 	void Start () {
 		GameObject gameControllerObject = GameObject.FindGameObjectWithTag("Enİyi");
-		gameController =gameControllerObject.GetComponent<OyunPanelManager>() as OyunPanelManager;
+		gameController =gameControllerObject.GetComponent<OyunPanelManager>();
     GameObject gameControllerObject2 = GameObject.FindGameObjectWithTag("GameController");
-    gameController2 =gameControllerObject2.GetComponent<RegisterPlayer>() as RegisterPlayer;
+    gameController2 =gameControllerObject2.GetComponent<RegisterPlayer>();
 	}
 
 	public void Click() {
