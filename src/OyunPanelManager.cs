@@ -220,7 +220,7 @@ public class OyunPanelManager : MonoBehaviour {
     /// Spawns the ticker under t1 and plays "Kapan" on tsbilText 2 s later.
     /// </summary>
     public void kayanYazıı() {
-        GameObject gmo = Instantiate(kayanY, t1.position, t1.rotation, t1);
+        Instantiate(kayanY, t1.position, t1.rotation, t1);
         Invoke("kayanYazı2", 2f);
     }
 
@@ -307,7 +307,7 @@ public class OyunPanelManager : MonoBehaviour {
                                          dünKayİs1.text = dünKayİs;
                                          dünKayİs2.text = dünKayBaş;
 
-                                         GameObject gmo1 = Instantiate(kayanY1, t1.position, t1.rotation, t1);
+                                         Instantiate(kayanY1, t1.position, t1.rotation, t1);
                                          Invoke("kayanYazı21", 2f);
 
                                       }

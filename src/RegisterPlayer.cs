@@ -493,8 +493,7 @@ public class RegisterPlayer : MonoBehaviour {
                 if (!response.HasErrors)
                 {
                     Debug.Log("Received Player Data From GameSparks...");
-                    long success = response.ScriptData.GetLong("g").Value;
-                    sonGünlükÖdülx3 = success;
+                    sonGünlükÖdülx3 = response.ScriptData.GetLong("g").Value;
                     SaveSonÖdül();
                 }
             });
@@ -695,9 +694,7 @@ public class RegisterPlayer : MonoBehaviour {
                     Debug.Log("Found Leaderboard Data...");
                     foreach (var entry in response.Data)
                     {
-                        var firstName = entry.GetNumberValue("led");
-                        int ledi = (int)firstName;
-                        mesajSayaç = ledi + 1;
+                        mesajSayaç = (int)entry.GetNumberValue("led") + 1;
                     }
                     başarıMesajKayıt2();
                 }
