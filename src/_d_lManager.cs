@@ -15,7 +15,7 @@ public class ödülManager : MonoBehaviour {
     public GameObject uyarıPanel;
     public UnityEngine.UI.Text yıldızText;
 
-    private RegisterPlayer gameController2;
+    private RegisterPlayer gameController;
     /// <summary>
     /// Assumes an object tagged "GameController" carrying RegisterPlayer exists when this starts;
     /// otherwise every later call fails on a null reference.
@@ -23,7 +23,7 @@ public class ödülManager : MonoBehaviour {
     void Start () {
         GameObject gameControllerObject = GameObject.FindGameObjectWithTag("GameController");
 
-        gameController2 =gameControllerObject.GetComponent<RegisterPlayer>();
+        gameController =gameControllerObject.GetComponent<RegisterPlayer>();
     }
 
     /// <summary>
@@ -31,12 +31,12 @@ public class ödülManager : MonoBehaviour {
     /// warning panel opens.
     /// </summary>
     public void artiSekizAl() {
-        if (gameController2.star1>=50) {
-            gameController2.star1-=50;
-            gameController2.sekizKatPuan = 1;
+        if (gameController.star1>=50) {
+            gameController.star1-=50;
+            gameController.sekizKatPuan = 1;
             // Persists the new star count and booster flag at once, so the spend cannot be undone
             // by leaving the scene.
-            gameController2.SaveSonÖdül();
+            gameController.SaveSonÖdül();
 
         }
         else{
@@ -48,10 +48,10 @@ public class ödülManager : MonoBehaviour {
     /// Costs 30 stars and sets beşKatPuan; with fewer stars only the warning opens.
     /// </summary>
     public void artiBeşAl() {
-        if (gameController2.star1>=30) {
-            gameController2.star1-=30;
-            gameController2.beşKatPuan = 1;
-            gameController2.SaveSonÖdül();
+        if (gameController.star1>=30) {
+            gameController.star1-=30;
+            gameController.beşKatPuan = 1;
+            gameController.SaveSonÖdül();
 
         }
         else{
@@ -63,10 +63,10 @@ public class ödülManager : MonoBehaviour {
     /// Costs 20 stars, but the flag it sets is ikiKatPuan, not a field named after three.
     /// </summary>
     public void artiÜçAl() {
-        if (gameController2.star1>=20) {
-            gameController2.star1-=20;
-            gameController2.ikiKatPuan = 1;
-            gameController2.SaveSonÖdül();
+        if (gameController.star1>=20) {
+            gameController.star1-=20;
+            gameController.ikiKatPuan = 1;
+            gameController.SaveSonÖdül();
 
         }
         else{
@@ -77,10 +77,10 @@ public class ödülManager : MonoBehaviour {
     /// Costs 30 stars and sets ikinciŞans to 1; the main panel clears it back to 0 on entry.
     /// </summary>
     public void ikinciŞansAl() {
-        if (gameController2.star1>=30) {
-            gameController2.star1-=30;
-            gameController2.ikinciŞans = 1;
-            gameController2.SaveSonÖdül();
+        if (gameController.star1>=30) {
+            gameController.star1-=30;
+            gameController.ikinciŞans = 1;
+            gameController.SaveSonÖdül();
 
         }
         else{
@@ -92,11 +92,11 @@ public class ödülManager : MonoBehaviour {
 	/// Polled every frame so the star count and button states follow changes made elsewhere.
 	/// </summary>
 	void Update () {
-        yıldızText.text = gameController2.star1.ToString();
+        yıldızText.text = gameController.star1.ToString();
 
         // The beşKat1 pair reflects sekizKatPuan, and the ikiKat2 pair below reflects beşKatPuan;
         // the object names do not match the flags.
-        if (gameController2.sekizKatPuan>0) {
+        if (gameController.sekizKatPuan>0) {
             beşKat1a.SetActive(true);
             beşKat1b.SetActive(false);
         }
@@ -104,7 +104,7 @@ public class ödülManager : MonoBehaviour {
             beşKat1a.SetActive(false);
             beşKat1b.SetActive(true);
         }
-        if (gameController2.ikiKatPuan>0) {
+        if (gameController.ikiKatPuan>0) {
             ikiKat1a.SetActive(true);
             ikiKat1b.SetActive(false);
         }
@@ -113,7 +113,7 @@ public class ödülManager : MonoBehaviour {
             ikiKat1a.SetActive(false);
         }
 
-        if (gameController2.beşKatPuan>0) {
+        if (gameController.beşKatPuan>0) {
             ikiKat2a.SetActive(true);
             ikiKat2b.SetActive(false);
         }

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class jokerPanelManager : MonoBehaviour
 {
-    RegisterPlayer gameController2;
+    RegisterPlayer gameController;
     public GameObject yok1;
     public GameObject yok2;
     public GameObject yok3;
@@ -17,22 +17,22 @@ public class jokerPanelManager : MonoBehaviour
     void Start()
     {
         GameObject gameControllerObject = GameObject.FindGameObjectWithTag("GameController");
-        gameController2 = gameControllerObject.GetComponent<RegisterPlayer>();
+        gameController = gameControllerObject.GetComponent<RegisterPlayer>();
     }
     public void sekizKullan()
     {
         // This booster's state is set and saved first. The cancel calls below touch only the other
         // two, so they never loop back here. Each cancel saves again, so one use can save up to
         // three times.
-        gameController2.sekizKatPuan = 0;
-        gameController2.sekizKat = true;
-        gameController2.SaveSonÖdül();
+        gameController.sekizKatPuan = 0;
+        gameController.sekizKat = true;
+        gameController.SaveSonÖdül();
         kullanıldı1.SetActive(true);
-        if(gameController2.beşKat == true)
+        if(gameController.beşKat == true)
         {
             beşİptal();
         }
-        if (gameController2.ikiKat == true)
+        if (gameController.ikiKat == true)
         {
             üçİptal();
         }
@@ -43,22 +43,22 @@ public class jokerPanelManager : MonoBehaviour
     public void sekizİptal()
     {
         kullanıldı1.SetActive(false);
-        gameController2.sekizKatPuan = 1;
-        gameController2.sekizKat = false;
-        gameController2.SaveSonÖdül();
+        gameController.sekizKatPuan = 1;
+        gameController.sekizKat = false;
+        gameController.SaveSonÖdül();
     }
 
     public void beşKullan()
     {
-        gameController2.beşKatPuan = 0;
-        gameController2.beşKat = true;
-        gameController2.SaveSonÖdül();
+        gameController.beşKatPuan = 0;
+        gameController.beşKat = true;
+        gameController.SaveSonÖdül();
         kullanıldı2.SetActive(true);
-        if(gameController2.sekizKat == true)
+        if(gameController.sekizKat == true)
         {
             sekizİptal();
         }
-        if (gameController2.ikiKat == true)
+        if (gameController.ikiKat == true)
         {
             üçİptal();
         }
@@ -67,22 +67,22 @@ public class jokerPanelManager : MonoBehaviour
     public void beşİptal()
     {
         kullanıldı2.SetActive(false);
-        gameController2.beşKatPuan = 1;
-        gameController2.beşKat = false;
-        gameController2.SaveSonÖdül();
+        gameController.beşKatPuan = 1;
+        gameController.beşKat = false;
+        gameController.SaveSonÖdül();
     }
 
     public void üçKullan()
     {
-        gameController2.ikiKatPuan = 0;
-        gameController2.ikiKat = true;
-        gameController2.SaveSonÖdül();
+        gameController.ikiKatPuan = 0;
+        gameController.ikiKat = true;
+        gameController.SaveSonÖdül();
         kullanıldı3.SetActive(true);
-        if (gameController2.sekizKat == true)
+        if (gameController.sekizKat == true)
         {
             sekizİptal();
         }
-        if (gameController2.beşKat == true)
+        if (gameController.beşKat == true)
         {
             beşİptal();
         }
@@ -90,9 +90,9 @@ public class jokerPanelManager : MonoBehaviour
     public void üçİptal()
     {
         kullanıldı3.SetActive(false);
-        gameController2.ikiKatPuan = 1;
-        gameController2.ikiKat = false;
-        gameController2.SaveSonÖdül();
+        gameController.ikiKatPuan = 1;
+        gameController.ikiKat = false;
+        gameController.SaveSonÖdül();
     }
 
     // Update is called once per frame
@@ -100,7 +100,7 @@ public class jokerPanelManager : MonoBehaviour
     {
         // Puan 0 shows the spent marker. It is checked every frame so it follows the use and
         // cancel calls above.
-        if (gameController2.sekizKatPuan == 0)
+        if (gameController.sekizKatPuan == 0)
         {
             yok1.SetActive(true);
         }
@@ -110,7 +110,7 @@ public class jokerPanelManager : MonoBehaviour
         }
 
 
-        if (gameController2.beşKatPuan == 0)
+        if (gameController.beşKatPuan == 0)
         {
             yok2.SetActive(true);
         }
@@ -119,7 +119,7 @@ public class jokerPanelManager : MonoBehaviour
             yok2.SetActive(false);
         }
 
-        if (gameController2.ikiKatPuan == 0)
+        if (gameController.ikiKatPuan == 0)
         {
             yok3.SetActive(true);
         }
