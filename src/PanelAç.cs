@@ -121,7 +121,7 @@ public class PanelAç : MonoBehaviour
           }
           else
           {
-              // On error the rows keep their previous contents.
+              // On error the rows stay blank.
               Debug.Log("Error Retrieving Leaderboard Data...");
           }
       });

@@ -6,8 +6,8 @@ using GameSparks.Core;
 using GameSparks;
 
 /// <summary>
-/// Fills the rows of the OyunPanelManager panel from the "en" leaderboard, either ranks 1 to 10 or, through a
-/// selection event, ranks 11 to 20.
+/// Fills the rows of the OyunPanelManager panel from the "en" leaderboard, either ranks 1 to 10
+/// or, through a selection event, ranks 11 to 20.
 /// </summary>
 public class popup : MonoBehaviour
 {
@@ -190,7 +190,7 @@ public class popup : MonoBehaviour
                    }
                    else
                    {
-                       // On error the rows keep their previous text.
+                       // On error the rows stay blank.
                        Debug.Log("Error Retrieving Leaderboard Data...");
                    }
                });

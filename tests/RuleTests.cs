@@ -1,6 +1,6 @@
 using Xunit;
 
-/// <summary>The rules the jobs rest on: word time, levels and the achievement tiers.</summary>
+/// <summary>The game's rules: word time, levels and the achievement tiers.</summary>
 public class RuleTests : GameTest
 {
     WordScramble InWordGame()
