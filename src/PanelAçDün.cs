@@ -45,28 +45,7 @@ public class PanelAçDün : MonoBehaviour {
     gameController.dünButon.SetActive(false);
 
     // All twenty rows are cleared first so that a short board leaves no stale names.
-    gameController.Text1.text = "";
-    gameController.Text2.text = "";
-    gameController.Text11.text = "";
-    gameController.Text12.text = "";
-
-    gameController.Text3.text = "";
-    gameController.Text4.text = "";
-    gameController.Text5.text = "";
-    gameController.Text6.text = "";
-    gameController.Text7.text = "";
-    gameController.Text8.text = "";
-    gameController.Text9.text = "";
-    gameController.Text10.text = "";
-
-    gameController.Text13.text = "";
-    gameController.Text14.text = "";
-    gameController.Text15.text = "";
-    gameController.Text16.text = "";
-    gameController.Text17.text = "";
-    gameController.Text18.text = "";
-    gameController.Text19.text = "";
-    gameController.Text20.text = "";
+    gameController.satırlarıTemizle();
 
 
 

@@ -42,26 +42,7 @@ public class panelAçBugün : MonoBehaviour
 
         // Every row is blanked before the request, so a day with fewer than ten players shows
         // empty rows instead of names left over from another board.
-        gameController.Text1.text = string.Empty;
-        gameController.Text2.text = string.Empty;
-        gameController.Text11.text = string.Empty;
-        gameController.Text12.text = string.Empty;
-        gameController.Text3.text = string.Empty;
-        gameController.Text4.text = string.Empty;
-        gameController.Text5.text = string.Empty;
-        gameController.Text6.text = string.Empty;
-        gameController.Text7.text = string.Empty;
-        gameController.Text8.text = string.Empty;
-        gameController.Text9.text = string.Empty;
-        gameController.Text10.text = string.Empty;
-        gameController.Text13.text = string.Empty;
-        gameController.Text14.text = string.Empty;
-        gameController.Text15.text = string.Empty;
-        gameController.Text16.text = string.Empty;
-        gameController.Text17.text = string.Empty;
-        gameController.Text18.text = string.Empty;
-        gameController.Text19.text = string.Empty;
-        gameController.Text20.text = string.Empty;
+        gameController.satırlarıTemizle();
 
         dd = DateTime.UtcNow.ToString("yyyyMMdd");
         today = new DateTime(today.Year, today.Month, today.Day);
